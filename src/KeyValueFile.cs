@@ -23,7 +23,7 @@ namespace KeyValueStore {
 	  TextReader reader = null;
 	  string value = null;
 	  try {
-		reader = new StreamReader(new FileStream(filePath, System.IO.FileMode.Open));
+		reader = new StreamReader(new FileStream(filePath, System.IO.FileMode.Open, System.IO.FileAccess.Read));
 		string line;
 		while ((line = reader.ReadLine()) != null) {
 		  if (line.StartsWith((key + Separator), StringComparison.Ordinal)) {
