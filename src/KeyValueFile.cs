@@ -23,7 +23,7 @@ namespace KeyValueStore {
 	  TextReader reader = null;
 	  string value = null;
 	  try {
-		reader = new StreamReader(new FileStream(filePath, System.IO.FileMode.Open, System.IO.FileAccess.Read));
+		reader = new StreamReader(new FileStream(filePath, FileMode.Open, FileAccess.Read));
 		string line;
 		while ((line = reader.ReadLine()) != null) {
 		  if (line.StartsWith((key + Separator), StringComparison.Ordinal)) {
@@ -31,7 +31,7 @@ namespace KeyValueStore {
 			value = line.Substring((key.Length + 1));
 		  }
 		}
-	  } catch (System.Exception ) {
+	  } catch (Exception) {
 		return null;
 	  }
 	  finally {
