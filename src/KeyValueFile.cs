@@ -17,7 +17,7 @@ namespace KeyValueStore {
 	}
 
 	public string GetValue(string key) {
-	  if ((System.IO.File.Exists(filePath) == false)) {
+	  if (!File.Exists(filePath)) {
 		return null;
 	  }
 	  TextReader reader = null;
@@ -28,7 +28,7 @@ namespace KeyValueStore {
 		while ((line = reader.ReadLine()) != null) {
 		  if (line.StartsWith((key + Separator), StringComparison.Ordinal)) {
 			// No break: with "a=1" then "a=2", the later line wins and "2" is returned.
-			value = line.Substring((key.Length + 1));
+			value = line.Substring(key.Length + 1);
 		  }
 		}
 	  } catch (Exception) {
